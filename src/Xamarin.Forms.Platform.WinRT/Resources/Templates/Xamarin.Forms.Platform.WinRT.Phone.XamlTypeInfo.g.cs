@@ -1066,4 +1066,132 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
             this._enumValues.Add(name, value);
         }
     }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    internal delegate object Activator();
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    internal delegate void AddToCollection(object instance, object item);
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    internal delegate void AddToDictionary(object instance, object key, object item);
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    internal delegate object Getter(object instance);
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    internal delegate void Setter(object instance, object value);
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    internal class XamlMember : global::Windows.UI.Xaml.Markup.IXamlMember
+    {
+        global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlTypeInfoProvider _provider;
+        string _name;
+        string _typeName;
+        bool _isDependencyProperty;
+        bool _isReadOnly;
+        global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.Getter _getter;
+        global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.Setter _setter;
+
+        public XamlMember(global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlTypeInfoProvider provider, string name, string typeName)
+        {
+            _provider = provider;
+            _name = name;
+            _typeName = typeName;
+        }
+
+        public string Name { get { return _name; } }
+
+        public global::Windows.UI.Xaml.Markup.IXamlType Type
+        {
+            get
+            {
+                return _provider.GetXamlTypeByName(_typeName);
+            }
+        }
+
+        public bool IsDependencyProperty { get { return _isDependencyProperty; } }
+
+        public bool IsReadOnly { get { return _isReadOnly; } }
+
+        public void SetIsDependencyProperty()
+        {
+            this._isDependencyProperty = true;
+        }
+
+        public void SetIsReadOnly()
+        {
+            this._isReadOnly = true;
+        }
+
+        public global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.Getter Getter
+        {
+            get
+            {
+                return this._getter;
+            }
+
+            set
+            {
+                this._getter = value;
+            }
+        }
+
+        public global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.Setter Setter
+        {
+            get
+            {
+                return this._setter;
+            }
+
+            set
+            {
+                this._setter = value;
+            }
+        }
+
+        public object GetValue(object instance)
+        {
+            if (this._getter == null)
+            {
+                throw new global::System.InvalidOperationException("GetValue");
+            }
+            return this._getter(instance);
+        }
+
+        public void SetValue(object instance, object value)
+        {
+            if (this._setter == null)
+            {
+                throw new global::System.InvalidOperationException("SetValue");
+            }
+            this._setter(instance, value);
+        }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    public sealed class XamlMetaDataProvider : global::Windows.UI.Xaml.Markup.IXamlMetadataProvider
+    {
+        private global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlTypeInfoProvider _provider;
+
+        private global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlTypeInfoProvider Provider
+        {
+            get
+            {
+                if (_provider == null)
+                {
+                    _provider = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlTypeInfoProvider();
+                }
+                return _provider;
+            }
+        }
+
+        public global::Windows.UI.Xaml.Markup.IXamlType GetXamlType(global::System.Type type)
+        {
+            return Provider.GetXamlTypeByType(type);
+        }
+
+        public global::Windows.UI.Xaml.Markup.IXamlType GetXamlType(string fullName)
+        {
+            return Provider.GetXamlTypeByName(fullName);
+        }
+    }
 }

@@ -1,0 +1,6 @@
+namespace Xamarin.Forms.Platform.WinRT
+{
+    public class PhoneMergeControl : Windows.UI.Xaml.Controls.UserControl
+    {
+    }
+}
