@@ -27,13 +27,13 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
             if (xamlType == null || (xamlUserType != null && xamlUserType.IsReturnTypeStub && !xamlUserType.IsLocalType))
             {
                 // We only found a stub, check "other" XAML metadata providers for a full type.
-                global::Windows.UI.Xaml.Markup.IXamlType worker = CheckOtherMetadataProvidersForType(type);
-                if (worker != null)
+                global::Windows.UI.Xaml.Markup.IXamlType otherXamlType = CheckOtherMetadataProvidersForType(type);
+                if (otherXamlType != null)
                 {
                     // Found a real (non-stub) from another XAML metadata provider, use that instead. 
-                    if (worker.IsConstructible || xamlType == null)
+                    if (otherXamlType.IsConstructible || xamlType == null)
                     {
-                        xamlType = worker;
+                        xamlType = otherXamlType;
                     }
                 }
             }
@@ -64,13 +64,13 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
             if (xamlType == null || (xamlUserType != null && xamlUserType.IsReturnTypeStub && !xamlUserType.IsLocalType))
             {
                 // We only found a stub, check "other" XAML metadata providers for a full type.
-                global::Windows.UI.Xaml.Markup.IXamlType worker = CheckOtherMetadataProvidersForName(typeName);
-                if (worker != null)
+                global::Windows.UI.Xaml.Markup.IXamlType otherXamlType = CheckOtherMetadataProvidersForName(typeName);
+                if (otherXamlType != null)
                 {
                     // Found a real (non-stub) from another XAML metadata provider, use that instead. 
-                    if (worker.IsConstructible || xamlType == null)
+                    if (otherXamlType.IsConstructible || xamlType == null)
                     {
-                        xamlType = worker;
+                        xamlType = otherXamlType;
                     }
                 }
             }
