@@ -454,12 +454,10 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
         private global::Windows.UI.Xaml.Markup.IXamlMember CreateXamlMember(string longMemberName)
         {
             global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember xamlMember = null;
-            string longName = longMemberName;
-            switch (longName)
+            switch (longMemberName)
             {
             case "Xamarin.Forms.Platform.WinRT.FormsButton.BorderRadius":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.FormsButton");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "BorderRadius", "Int32");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_0_FormsButton_BorderRadius;
@@ -468,7 +466,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.MasterDetailControl.MasterContent":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.MasterDetailControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "MasterContent", "Object");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_1_MasterDetailControl_MasterContent;
@@ -477,7 +474,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.MasterDetailControl.DetailContent":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.MasterDetailControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "DetailContent", "Object");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_2_MasterDetailControl_DetailContent;
@@ -486,7 +482,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.MasterDetailControl.IsMasterVisible":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.MasterDetailControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "IsMasterVisible", "Boolean");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_3_MasterDetailControl_IsMasterVisible;
@@ -495,7 +490,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.TitleBrush":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "TitleBrush", "Windows.UI.Xaml.Media.Brush");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_4_PageControl_TitleBrush;
@@ -504,7 +498,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.ShowBackButton":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "ShowBackButton", "Boolean");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_5_PageControl_ShowBackButton;
@@ -513,7 +506,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.IsBusy":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "IsBusy", "Boolean");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_6_PageControl_IsBusy;
@@ -522,7 +514,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.ShowNavigationBar":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "ShowNavigationBar", "Boolean");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_7_PageControl_ShowNavigationBar;
@@ -531,7 +522,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.BackButtonTitle":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "BackButtonTitle", "String");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_8_PageControl_BackButtonTitle;
@@ -540,7 +530,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.ContentHeight":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "ContentHeight", "Double");
                     xamlMember.Getter = get_9_PageControl_ContentHeight;
                     xamlMember.SetIsReadOnly();
@@ -548,7 +537,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.PageControl.ContentWidth":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.PageControl");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "ContentWidth", "Double");
                     xamlMember.Getter = get_10_PageControl_ContentWidth;
                     xamlMember.SetIsReadOnly();
@@ -556,7 +544,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.SearchBox.QueryText":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.SearchBox");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "QueryText", "String");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_11_SearchBox_QueryText;
@@ -565,7 +552,6 @@ namespace Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTy
                 break;
             case "Xamarin.Forms.Platform.WinRT.SearchBox.PlaceholderText":
                 {
-                    global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType userType = (global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("Xamarin.Forms.Platform.WinRT.SearchBox");
                     xamlMember = new global::Xamarin.Forms.Platform.WinRT.Xamarin_Forms_Platform_WinRT_Phone_XamlTypeInfo.XamlMember(this, "PlaceholderText", "String");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = get_12_SearchBox_PlaceholderText;
